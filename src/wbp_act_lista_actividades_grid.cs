@@ -3,6 +3,8 @@ using GeneXus.Application;
 using GeneXus.Http;
 using GeneXus.Utils;
 using GeneXus.WebControls;
+using GeneXus.Http.Server;
+using GeneXus.Data.NTier;
 
 namespace GeneXus.Programs
 {
@@ -463,6 +465,326 @@ namespace GeneXus.Programs
 			{
 				wb_table1_16_1L2e( false) ;
 			}
+		}
+
+		public wbp_act_lista_actividades_grid( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false;
+		}
+
+		protected override void createObjects( )
+		{
+			cmbavTipo_rol = new GXCombobox();
+		}
+
+		public override void componentdraw( )
+		{
+			WS1L2( ) ;
+			WE1L2( ) ;
+		}
+
+		protected void INITWEB( )
+		{
+			initialize_properties( ) ;
+			nDoneStart = 1;
+		}
+
+		protected void PA1L2( )
+		{
+			if ( nDonePA == 0 )
+			{
+				init_web_controls( ) ;
+				nDonePA = 1;
+			}
+		}
+
+		protected void WS1L2( )
+		{
+			Refresh( ) ;
+		}
+
+		/// <summary>
+		/// Draws the component, then the hidden fields that the events read back: the board, the page
+		/// number, the grid's first record and the parameters of this render (wcpO), which the next request
+		/// restores and compares with.
+		/// </summary>
+		protected void WE1L2( )
+		{
+			WB1L0( ) ;
+			GxWebStd.gx_hidden_field( context, sPrefix+"vTABL_ID", StringUtil.LTrimStr( (decimal)(AV10TABL_ID), 10, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"vPAGENRO", StringUtil.LTrimStr( (decimal)(AV7PageNro), 8, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"GRID_nFirstRecordOnPage", StringUtil.LTrimStr( (decimal)(GRID_nFirstRecordOnPage), 15, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV10TABL_ID", StringUtil.LTrimStr( (decimal)(AV10TABL_ID), 10, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV11TABL_NOMBRE", AV11TABL_NOMBRE);
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV9TABL_DESCRIPCION", AV9TABL_DESCRIPCION);
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV8TABL_COLOR", AV8TABL_COLOR);
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV13TARE_ACT_DESCRIPCION", AV13TARE_ACT_DESCRIPCION);
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV14TARE_ACT_FECHA", context.localUtil.Format(AV14TARE_ACT_FECHA, "99/99/9999"));
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV20TARE_ACT_FECHA_HASTA", context.localUtil.Format(AV20TARE_ACT_FECHA_HASTA, "99/99/9999"));
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV21TARE_ACT_USUARIO", AV21TARE_ACT_USUARIO);
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOGx_mode", Gx_mode);
+		}
+
+		protected void WB1L0( )
+		{
+			if ( StringUtil.Len( sPrefix) != 0 )
+			{
+				GxWebStd.gx_hidden_field( context, sPrefix+"_CMPPGM", "wbp_act_lista_actividades_grid");
+			}
+			wb_table1_16_1L2( true) ;
+		}
+
+		/// <summary>
+		/// After the action labels: the filters, the grid, the totals and the paging table.
+		/// </summary>
+		protected void wb_table1_16_1L2e( bool wbgen )
+		{
+			if ( wbgen )
+			{
+				GxWebStd.gx_single_line_edit( context, sPrefix+"vTARE_ACT_DESCRIPCION", AV13TARE_ACT_DESCRIPCION, 1, 1);
+				GxWebStd.gx_single_line_edit( context, sPrefix+"vTARE_ACT_FECHA", context.localUtil.Format(AV14TARE_ACT_FECHA, "99/99/9999"), 1, 1);
+				GxWebStd.gx_single_line_edit( context, sPrefix+"vTARE_ACT_FECHA_HASTA", context.localUtil.Format(AV20TARE_ACT_FECHA_HASTA, "99/99/9999"), 1, 1);
+				GxWebStd.gx_single_line_edit( context, sPrefix+"vTARE_ACT_USUARIO", AV21TARE_ACT_USUARIO, 1, 1);
+				GxWebStd.gx_combobox_ctrl1( context, cmbavTipo_rol, cmbavTipo_rol_Internalname, AV16Tipo_Rol);
+				context.WriteHtmlText( GridContainer.ToString()) ;
+				GxWebStd.gx_single_line_edit( context, sPrefix+"vTOTALREGISTROS", StringUtil.LTrimStr( (decimal)(AV18TotalRegistros), 6, 0), edtavTotalregistros_Visible, edtavTotalregistros_Enabled);
+				GxWebStd.gx_single_line_edit( context, sPrefix+"vPAGEACTUAL", StringUtil.LTrimStr( (decimal)(AV6PageActual), 8, 0), edtavPageactual_Visible, edtavPageactual_Enabled);
+				GxWebStd.gx_single_line_edit( context, sPrefix+"vTOTALPAGE", StringUtil.LTrimStr( (decimal)(AV17TotalPage), 8, 0), edtavTotalpage_Visible, edtavTotalpage_Enabled);
+				GxWebStd.gx_label_ctrl( context, lblTextblockpaginado_Internalname, lblTextblockpaginado_Caption, "", "", lblTextblockpaginado_Jsonclick, "'"+sPrefix+"'"+",false,"+"''", "", "TextBlock", 0, "", 1, 1, 0, "HLP_wbp_act_lista_actividades_grid.htm");
+				wb_table2_60_1L2( true) ;
+			}
+		}
+
+		/// <summary>
+		/// After the paging table: the modal with the component slot W0076, and the script label.
+		/// </summary>
+		protected void wb_table2_60_1L2e( bool wbgen )
+		{
+			if ( wbgen )
+			{
+				GxWebStd.gx_div_start( context, divMymodal_Internalname, 1, "modal fade");
+				context.WriteHtmlText( "<div id=\""+sPrefix+"gxHTMLWrpW0076\">") ;
+				WebComp_Wc.componentdraw();
+				context.WriteHtmlText( "</div>") ;
+				GxWebStd.gx_div_end( context);
+				GxWebStd.gx_label_ctrl( context, lblTxt_script_Internalname, lblTxt_script_Caption, "", "", lblTxt_script_Jsonclick, "'"+sPrefix+"'"+",false,"+"''", "", "TextBlock", 0, "", 1, 1, 1, "HLP_wbp_act_lista_actividades_grid.htm");
+			}
+		}
+
+		protected void init_default_properties( )
+		{
+			tblTable4_Internalname = sPrefix+"TABLE4";
+			lblTextbotones_Internalname = sPrefix+"TEXTBOTONES";
+			lblTextbtneditar_Internalname = sPrefix+"TEXTBTNEDITAR";
+			lblTextbtnvisualizar_Internalname = sPrefix+"TEXTBTNVISUALIZAR";
+			lblTextbtneliminar_Internalname = sPrefix+"TEXTBTNELIMINAR";
+			cmbavTipo_rol_Internalname = sPrefix+"vTIPO_ROL";
+			lblTextblockpaginado_Internalname = sPrefix+"TEXTBLOCKPAGINADO";
+			tblTable9_Internalname = sPrefix+"TABLE9";
+			bttPageprimera_Internalname = sPrefix+"PAGEPRIMERA";
+			bttPageanterior_Internalname = sPrefix+"PAGEANTERIOR";
+			lblTextpaginado_Internalname = sPrefix+"TEXTPAGINADO";
+			bttPagesiguiente_Internalname = sPrefix+"PAGESIGUIENTE";
+			bttPageultima_Internalname = sPrefix+"PAGEULTIMA";
+			divMymodal_Internalname = sPrefix+"MYMODAL";
+			lblTxt_script_Internalname = sPrefix+"TXT_SCRIPT";
+		}
+
+		protected void init_web_controls( )
+		{
+			cmbavTipo_rol.Name = "vTIPO_ROL";
+		}
+
+		/// <summary>
+		/// Restores the parameters from the values posted back from the last render.
+		/// </summary>
+		protected void WCParametersGet( )
+		{
+			AV10TABL_ID = (long)(context.localUtil.CToN( cgiGet( sPrefix+"wcpOAV10TABL_ID"), ".", ","));
+			AV11TABL_NOMBRE = cgiGet( sPrefix+"wcpOAV11TABL_NOMBRE");
+			AV9TABL_DESCRIPCION = cgiGet( sPrefix+"wcpOAV9TABL_DESCRIPCION");
+			AV8TABL_COLOR = cgiGet( sPrefix+"wcpOAV8TABL_COLOR");
+			AV13TARE_ACT_DESCRIPCION = cgiGet( sPrefix+"wcpOAV13TARE_ACT_DESCRIPCION");
+			AV14TARE_ACT_FECHA = context.localUtil.CToD( cgiGet( sPrefix+"wcpOAV14TARE_ACT_FECHA"), 0);
+			AV20TARE_ACT_FECHA_HASTA = context.localUtil.CToD( cgiGet( sPrefix+"wcpOAV20TARE_ACT_FECHA_HASTA"), 0);
+			AV21TARE_ACT_USUARIO = cgiGet( sPrefix+"wcpOAV21TARE_ACT_USUARIO");
+			Gx_mode = cgiGet( sPrefix+"wcpOGx_mode");
+		}
+
+		/// <summary>
+		/// The REFRESH event's handler and the grid load: the Refresh event, then the page's rows of H001L2,
+		/// each through the Load event.
+		/// </summary>
+		protected void Refresh( )
+		{
+			E211L2 ( ) ;
+			nGXsfl_33_idx = 0;
+			pr_default.dynParam(0, new Object[]{ new Object[]{ AV13TARE_ACT_DESCRIPCION, AV14TARE_ACT_FECHA, AV20TARE_ACT_FECHA_HASTA, AV21TARE_ACT_USUARIO } });
+			pr_default.execute(0, new Object[] {AV10TABL_ID, AV12TABL_USUARIO, AV26Udparg1, lV13TARE_ACT_DESCRIPCION, AV14TARE_ACT_FECHA, AV20TARE_ACT_FECHA_HASTA, AV21TARE_ACT_USUARIO, GRID_nFirstRecordOnPage, subGrid_Rows});
+			while ( pr_default.getStatus(0) != 101 )
+			{
+				A72TABL_USUARIO = H001L2_A72TABL_USUARIO[0];
+				A133TARE_ACT_EST_REG = H001L2_A133TARE_ACT_EST_REG[0];
+				A127TARE_EST_REG = H001L2_A127TARE_EST_REG[0];
+				A587TARE_ACT_HORTOT = H001L2_A587TARE_ACT_HORTOT[0];
+				A134TARE_ACT_HRA_FIN = H001L2_A134TARE_ACT_HRA_FIN[0];
+				A132TARE_ACT_HRA_INI = H001L2_A132TARE_ACT_HRA_INI[0];
+				A131TARE_ACT_USUARIO = H001L2_A131TARE_ACT_USUARIO[0];
+				A582TARE_ACT_DESCRIPCION = H001L2_A582TARE_ACT_DESCRIPCION[0];
+				A130TARE_ACT_ID = H001L2_A130TARE_ACT_ID[0];
+				A598TARE_DESCRIPCION = H001L2_A598TARE_DESCRIPCION[0];
+				A122TARE_ID = H001L2_A122TARE_ID[0];
+				A71TABL_ID = H001L2_A71TABL_ID[0];
+				E221L2 ( ) ;
+				pr_default.readNext(0);
+			}
+			pr_default.close(0);
+		}
+
+		/// <summary>
+		/// Counts the records of H001L3, with the same conditions as the grid. The allowed users are read
+		/// here, as the Refresh event counts before it sets them.
+		/// </summary>
+		protected int subGrid_fnc_Recordcount( )
+		{
+			AV26Udparg1 = new prc_act_lista_usuario_permitidos(context).executeUdp( AV10TABL_ID);
+			lV13TARE_ACT_DESCRIPCION = StringUtil.Concat( StringUtil.RTrim( AV13TARE_ACT_DESCRIPCION), "%", "");
+			pr_default.dynParam(1, new Object[]{ new Object[]{ AV13TARE_ACT_DESCRIPCION, AV14TARE_ACT_FECHA, AV20TARE_ACT_FECHA_HASTA, AV21TARE_ACT_USUARIO } });
+			pr_default.execute(1, new Object[] {AV10TABL_ID, AV12TABL_USUARIO, AV26Udparg1, lV13TARE_ACT_DESCRIPCION, AV14TARE_ACT_FECHA, AV20TARE_ACT_FECHA_HASTA, AV21TARE_ACT_USUARIO});
+			GRID_nRecordCount = H001L3_AGRID_nRecordCount[0];
+			pr_default.close(1);
+			return (int)(GRID_nRecordCount) ;
+		}
+
+		protected int subgrid_gotopage( int nPageNo )
+		{
+			GRID_nFirstRecordOnPage = (nPageNo > 0) ? (long)(subGrid_Rows*(nPageNo-1)) : 0;
+			if ( isFullAjaxMode( ) )
+			{
+				Refresh( ) ;
+			}
+			return (int)(0) ;
+		}
+
+		protected void sendrow_332( )
+		{
+			nGXsfl_33_idx = (int)(nGXsfl_33_idx+1);
+			sGXsfl_33_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_33_idx), 4, 0), 4, "0");
+			GridRow = new GXWebRow();
+			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TABL_ID_"+sGXsfl_33_idx, StringUtil.LTrimStr( (decimal)(A71TABL_ID), 10, 0)});
+			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ID_"+sGXsfl_33_idx, StringUtil.LTrimStr( (decimal)(A122TARE_ID), 10, 0)});
+			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_DESCRIPCION_"+sGXsfl_33_idx, A598TARE_DESCRIPCION});
+			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ACT_ID_"+sGXsfl_33_idx, StringUtil.LTrimStr( (decimal)(A130TARE_ACT_ID), 10, 0)});
+			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ACT_DESCRIPCION_"+sGXsfl_33_idx, A582TARE_ACT_DESCRIPCION});
+			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ACT_USUARIO_"+sGXsfl_33_idx, A131TARE_ACT_USUARIO});
+			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ACT_HRA_INI_"+sGXsfl_33_idx, context.localUtil.Format( A132TARE_ACT_HRA_INI, "99/99/9999 99:99")});
+			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ACT_HRA_FIN_"+sGXsfl_33_idx, context.localUtil.Format( A134TARE_ACT_HRA_FIN, "99/99/9999 99:99")});
+			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ACT_HORTOT_"+sGXsfl_33_idx, StringUtil.LTrimStr( A587TARE_ACT_HORTOT, 10, 2)});
+			GridContainer.AddRow(GridRow);
+		}
+
+		protected void E111L2( )
+		{
+			/* 'Nuevo' Routine */
+			S132 ("INS");
+		}
+
+		protected void E121L2( )
+		{
+			/* 'Editar' Routine */
+			S132 ("UPD");
+		}
+
+		/// <summary>
+		/// As 'VISUALIZAR' (E131L2), with the form's mode: "INS" adds an activity to the row's task, "UPD"
+		/// changes the row's activity.
+		/// </summary>
+		protected void S132( string sMode )
+		{
+			if ( StringUtil.StrCmp(StringUtil.Lower( WebComp_Wc_Component), StringUtil.Lower( "trn_act_actividad")) != 0 )
+			{
+				WebComp_Wc = getWebComponent(GetType(), "GeneXus.Programs", "trn_act_actividad", new Object[] {context} );
+				WebComp_Wc.ComponentInit();
+				WebComp_Wc.Name = "trn_act_actividad";
+				WebComp_Wc_Component = "trn_act_actividad";
+			}
+			WebComp_Wc.setjustcreated();
+			WebComp_Wc.componentprepare(new Object[] {(string)sPrefix+"W0076",(string)"",A71TABL_ID,A122TARE_ID,A130TARE_ACT_ID,(string)divMymodal_Internalname,sMode});
+			WebComp_Wc.componentbind(new Object[] {(string)"",(string)"",(string)"",(string)"",(string)""});
+			if ( isFullAjaxMode( ) )
+			{
+				context.httpAjaxContext.ajax_rspStartCmp(sPrefix+"gxHTMLWrpW0076");
+				WebComp_Wc.componentdraw();
+				context.httpAjaxContext.ajax_rspEndCmp();
+			}
+			S112 ();
+		}
+
+		private string AV11TABL_NOMBRE, AV9TABL_DESCRIPCION, AV8TABL_COLOR, AV13TARE_ACT_DESCRIPCION, AV21TARE_ACT_USUARIO, Gx_mode, sDynURL, sCompPrefix, sSFPrefix, AV12TABL_USUARIO, AV16Tipo_Rol, lV13TARE_ACT_DESCRIPCION, GXt_char1, sGXsfl_33_idx;
+		private string sCtrlAV10TABL_ID, sCtrlAV11TABL_NOMBRE, sCtrlAV9TABL_DESCRIPCION, sCtrlAV8TABL_COLOR, sCtrlAV13TARE_ACT_DESCRIPCION, sCtrlAV14TARE_ACT_FECHA, sCtrlAV20TARE_ACT_FECHA_HASTA, sCtrlAV21TARE_ACT_USUARIO, sCtrlGx_mode;
+		private string wcpOAV11TABL_NOMBRE, wcpOAV9TABL_DESCRIPCION, wcpOAV8TABL_COLOR, wcpOAV13TARE_ACT_DESCRIPCION, wcpOAV21TARE_ACT_USUARIO, wcpOGx_mode;
+		private string A582TARE_ACT_DESCRIPCION, A598TARE_DESCRIPCION, A131TARE_ACT_USUARIO, A72TABL_USUARIO, A133TARE_ACT_EST_REG, A127TARE_EST_REG, WebComp_Wc_Component, OldWc;
+		private string lblTextpaginado_Caption, lblTextblockpaginado_Caption, lblTextbtneditar_Caption, lblTextbtnvisualizar_Caption, lblTextbtneliminar_Caption, lblTxt_script_Caption, lblTextbotones_Caption;
+		private string divMymodal_Internalname, cmbavTipo_rol_Internalname, lblTextpaginado_Internalname, lblTextblockpaginado_Internalname, lblTextbtneditar_Internalname, lblTextbtnvisualizar_Internalname, lblTextbtneliminar_Internalname, lblTxt_script_Internalname, tblTable9_Internalname, tblTable4_Internalname, lblTextbotones_Internalname;
+		private string bttPageprimera_Internalname, bttPageanterior_Internalname, bttPagesiguiente_Internalname, bttPageultima_Internalname;
+		private string bttPageprimera_Jsonclick, bttPageanterior_Jsonclick, bttPagesiguiente_Jsonclick, bttPageultima_Jsonclick, lblTextpaginado_Jsonclick, lblTextbotones_Jsonclick, lblTextbtneditar_Jsonclick, lblTextbtnvisualizar_Jsonclick, lblTextbtneliminar_Jsonclick, lblTxt_script_Jsonclick, lblTextblockpaginado_Jsonclick, lblTexthtml_Jsonclick;
+		private string edtTARE_ACT_HORTOT_Jsonclick, edtTARE_ACT_HRA_FIN_Jsonclick, edtTARE_ACT_HRA_INI_Jsonclick, edtTARE_ACT_USUARIO_Jsonclick, edtTARE_ACT_DESCRIPCION_Jsonclick, edtTARE_ACT_ID_Jsonclick, edtTARE_DESCRIPCION_Jsonclick, edtTARE_ID_Jsonclick, edtTABL_ID_Jsonclick;
+		private string edtavTotalpage_Jsonclick, edtavPageactual_Jsonclick, edtavTotalregistros_Jsonclick, cmbavTipo_rol_Jsonclick, subGrid_Header, subGrid_Class, subGrid_Linesclass;
+		private string sStyleString, TempTags, ClassString, StyleString, ROClassString, gxfirstwebparm, gxfirstwebparm_bkp, FormProcess, bodyStyle, GXKey, GX_FocusControl, sXEvt, sEvt, EvtGridId, EvtRowId, sEvtType, scmdbuf;
+		private long AV10TABL_ID, wcpOAV10TABL_ID, A71TABL_ID, A122TARE_ID, A130TARE_ACT_ID, GRID_nCurrentRecord, GRID_nFirstRecordOnPage, GRID_nRecordCount;
+		private short nGotPars, nGXWrapped, nDoneStart, nDynComponent, nDonePA, GRID_nEOF;
+		private int AV18TotalRegistros, AV17TotalPage, AV6PageActual, AV7PageNro, subGrid_Rows, nGXsfl_33_idx, subGrid_Allowcollapsing, subGrid_Allowhovering, subGrid_Allowselection, subGrid_Backcolorstyle;
+		private int edtavTotalpage_Enabled, edtavTotalpage_Visible, edtavPageactual_Enabled, edtavPageactual_Visible, edtavTotalregistros_Enabled, edtavTotalregistros_Visible;
+		private decimal A587TARE_ACT_HORTOT;
+		private bool wbLoad, returnInSub, gx_refresh_fired, bGXsfl_33_Refreshing;
+		private DateTime AV14TARE_ACT_FECHA, AV20TARE_ACT_FECHA_HASTA, wcpOAV14TARE_ACT_FECHA, wcpOAV20TARE_ACT_FECHA_HASTA, A132TARE_ACT_HRA_INI, A134TARE_ACT_HRA_FIN;
+		private string[] H001L2_A72TABL_USUARIO, H001L2_A133TARE_ACT_EST_REG, H001L2_A127TARE_EST_REG, H001L2_A131TARE_ACT_USUARIO, H001L2_A582TARE_ACT_DESCRIPCION, H001L2_A598TARE_DESCRIPCION;
+		private bool[] H001L2_n72TABL_USUARIO, H001L2_n133TARE_ACT_EST_REG, H001L2_n127TARE_EST_REG, H001L2_n587TARE_ACT_HORTOT, H001L2_n134TARE_ACT_HRA_FIN, H001L2_n132TARE_ACT_HRA_INI, H001L2_n131TARE_ACT_USUARIO, H001L2_n582TARE_ACT_DESCRIPCION, H001L2_n598TARE_DESCRIPCION;
+		private decimal[] H001L2_A587TARE_ACT_HORTOT;
+		private DateTime[] H001L2_A134TARE_ACT_HRA_FIN, H001L2_A132TARE_ACT_HRA_INI;
+		private long[] H001L2_A130TARE_ACT_ID, H001L2_A122TARE_ID, H001L2_A71TABL_ID, H001L3_AGRID_nRecordCount;
+		private msglist BackMsgLst, LclMsgLst;
+		private GXWebComponent WebComp_Wc;
+		private GxSimpleCollection<string> GXt_objcol_svchar2, AV22Col_TARE_ACT_USUARIO, AV26Udparg1;
+		private GXCombobox cmbavTipo_rol;
+		private IGxSession AV19WEBSESSION;
+		private GXWebGrid GridContainer;
+		private GXWebRow GridRow;
+		private GXWebColumn GridColumn;
+		private GXWebForm Form;
+		private GxHttpRequest AV5HttpRequest;
+		private DataStoreProvider pr_default;
+	}
+
+	/// <summary>
+	/// The list's cursors: H001L2, the page's rows, and H001L3, their count, with the same conditions.
+	/// </summary>
+	public class wbp_act_lista_actividades_grid__default : DataStoreHelperBase
+	{
+		protected Object[] conditional_H001L2( IGxContext context, string AV13TARE_ACT_DESCRIPCION, DateTime AV14TARE_ACT_FECHA, DateTime AV20TARE_ACT_FECHA_HASTA, string AV21TARE_ACT_USUARIO, bool bCount )
+		{
+			System.Text.StringBuilder sWhereString = new System.Text.StringBuilder();
+			short[] GXv_int3 = new short[9];
+			string scmdbuf = (bCount ? "SELECT COUNT(*)" : "SELECT T3.TABL_USUARIO, T1.TARE_ACT_EST_REG, T2.TARE_EST_REG, T1.TARE_ACT_HORTOT, T1.TARE_ACT_HRA_FIN, T1.TARE_ACT_HRA_INI, T1.TARE_ACT_USUARIO, T1.TARE_ACT_DESCRIPCION, T1.TARE_ACT_ID, T2.TARE_DESCRIPCION, T1.TARE_ID, T1.TABL_ID")+" FROM ((TAREA_ACTIVIDAD T1 INNER JOIN TAREA T2 ON T2.TABL_ID = T1.TABL_ID AND T2.TARE_ID = T1.TARE_ID) INNER JOIN TABLERO T3 ON T3.TABL_ID = T1.TABL_ID)";
+			AddWhere(sWhereString, "(T1.TABL_ID = :AV10TABL_ID and T3.TABL_USUARIO = :AV12TABL_USUARIO and T2.TARE_EST_REG = 'A' and T1.TARE_ACT_EST_REG = 'A' and T1.TARE_ACT_USUARIO = ANY (:AV26Udparg1))");
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV13TARE_ACT_DESCRIPCION)) ) AddWhere(sWhereString, "(T1.TARE_ACT_DESCRIPCION like :lV13TARE_ACT_DESCRIPCION)"); else GXv_int3[3] = 1;
+			if ( ! (DateTime.MinValue==AV14TARE_ACT_FECHA) ) AddWhere(sWhereString, "(T1.TARE_ACT_FECHA >= :AV14TARE_ACT_FECHA)"); else GXv_int3[4] = 1;
+			if ( ! (DateTime.MinValue==AV20TARE_ACT_FECHA_HASTA) ) AddWhere(sWhereString, "(T1.TARE_ACT_FECHA <= :AV20TARE_ACT_FECHA_HASTA)"); else GXv_int3[5] = 1;
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV21TARE_ACT_USUARIO)) ) AddWhere(sWhereString, "(T1.TARE_ACT_USUARIO = :AV21TARE_ACT_USUARIO)"); else GXv_int3[6] = 1;
+			scmdbuf += sWhereString + (bCount ? "" : " ORDER BY T1.TABL_ID, T1.TARE_ID, T1.TARE_ACT_ID OFFSET :GXPagingFrom2 LIMIT :GXPagingTo2");
+			return new Object[] {scmdbuf, GXv_int3} ;
+		}
+
+		public override Object [] getDynamicStatement( int cursor , IGxContext context , Object [] dynConstraints )
+		{
+			return conditional_H001L2(context, (string)dynConstraints[0], (DateTime)dynConstraints[1], (DateTime)dynConstraints[2], (string)dynConstraints[3], cursor == 1) ;
+		}
+
+		public override Cursor[] getCursors( )
+		{
+			Object[] prmH001L2 = new Object[] {new ParDef("AV10TABL_ID"), new ParDef("AV12TABL_USUARIO"), new ParDef("AV26Udparg1"), new ParDef("lV13TARE_ACT_DESCRIPCION"), new ParDef("AV14TARE_ACT_FECHA"), new ParDef("AV20TARE_ACT_FECHA_HASTA"), new ParDef("AV21TARE_ACT_USUARIO"), new ParDef("GXPagingFrom2"), new ParDef("GXPagingTo2")};
+			return new Cursor[] {new ForEachCursor(new CursorDef("H001L2", "scmdbuf", prmH001L2)), new ForEachCursor(new CursorDef("H001L3", "scmdbuf", prmH001L2[..7]))} ;
 		}
 	}
 
