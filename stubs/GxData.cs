@@ -139,6 +139,5 @@ namespace GeneXus.Application
 		protected IGxContext context;
 		protected bool IsMain;
 		public virtual void initialize() { }
-		public virtual void cleanup() { }
 	}
 }
