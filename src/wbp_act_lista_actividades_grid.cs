@@ -255,6 +255,8 @@ namespace GeneXus.Programs
 			AssignProp(sPrefix, false, cmbavTipo_rol_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbavTipo_rol.Visible), 5, 0), true);
 			AV12TABL_USUARIO = AV19WEBSESSION.Get("SES_CODIGO_USUARIO");
 			AssignAttri(sPrefix, false, "AV12TABL_USUARIO", AV12TABL_USUARIO);
+			// The count and the grid take the users allowed on the board.
+			AV26Udparg1 = new prc_act_lista_usuario_permitidos(context).executeUdp( AV10TABL_ID);
 			// Records are counted before the pages, because every caption below depends on this
 			// total.
 			AV18TotalRegistros = subGrid_fnc_Recordcount();
@@ -291,7 +293,6 @@ namespace GeneXus.Programs
 			AssignProp(sPrefix, false, lblTextbtnvisualizar_Internalname, "Caption", lblTextbtnvisualizar_Caption, true);
 			lblTextbtneliminar_Caption = "";
 			AssignProp(sPrefix, false, lblTextbtneliminar_Internalname, "Caption", lblTextbtneliminar_Caption, true);
-			AV26Udparg1 = new prc_act_lista_usuario_permitidos(context).executeUdp( AV10TABL_ID);
 		}
 
 		/// <summary>
@@ -643,12 +644,10 @@ namespace GeneXus.Programs
 		}
 
 		/// <summary>
-		/// Counts the records of H001L3, with the same conditions as the grid. The allowed users are read
-		/// here, as the Refresh event counts before it sets them.
+		/// Counts the records of H001L3, with the same conditions as the grid.
 		/// </summary>
 		protected int subGrid_fnc_Recordcount( )
 		{
-			AV26Udparg1 = new prc_act_lista_usuario_permitidos(context).executeUdp( AV10TABL_ID);
 			lV13TARE_ACT_DESCRIPCION = StringUtil.Concat( StringUtil.RTrim( AV13TARE_ACT_DESCRIPCION), "%", "");
 			pr_default.dynParam(1, new Object[]{ new Object[]{ AV13TARE_ACT_DESCRIPCION, AV14TARE_ACT_FECHA, AV20TARE_ACT_FECHA_HASTA, AV21TARE_ACT_USUARIO } });
 			pr_default.execute(1, new Object[] {AV10TABL_ID, AV12TABL_USUARIO, AV26Udparg1, lV13TARE_ACT_DESCRIPCION, AV14TARE_ACT_FECHA, AV20TARE_ACT_FECHA_HASTA, AV21TARE_ACT_USUARIO});
