@@ -40,9 +40,12 @@ public class Host
 			return new();
 		}
 		string prefix = m.Groups[1].Value, row = "_" + m.Groups[3].Value.PadLeft(4, '0');
-		foreach (string key in State.Keys.Where(k => m.Groups[3].Success && k.EndsWith(row)).ToList())
+		if (m.Groups[3].Success)
 		{
-			State[key[..^5]] = State[key];
+			foreach (string key in State.Keys.Where(k => k.EndsWith(row)).ToList())
+			{
+				State[key[..^5]] = State[key];
+			}
 		}
 		var context = new GxContext(Session, new Dictionary<string, string>(State));
 		var component = GXWebComponent.getWebComponent(typeof(wbp_act_lista_actividades_grid), "GeneXus.Programs", prefix == "" ? "wbp_act_lista_actividades_grid" : State[prefix + "_CMPPGM"], new Object[] {context});
