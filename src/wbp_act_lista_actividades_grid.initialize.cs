@@ -24,8 +24,8 @@ namespace GeneXus.Programs {
 			{
 				this.context.SetDefaultTheme("TemaAdminLTE");
 			}
-			// JS output is switched off only for a top-level SPA request, and line 64 switches it
-			// back on under the same test. Both checks must stay identical, or later output on the
+			// JS output is switched off only for a top-level SPA request, and the end of this method
+			// switches it back on under the same test. Both checks must stay identical, or later output on the
 			// page stays suppressed.
 			if ( ( StringUtil.Len( sPrefix) == 0 ) && this.context.isSpaRequest( ) )
 			{
@@ -72,7 +72,7 @@ namespace GeneXus.Programs {
 			// 10 rows there are ceil(57/10) = 6 pages, and page 2 shows records 11 to 20. Changing
 			// it changes every page count and range caption.
 			subGrid_Rows = 10;
-			// This restores the JS output paused at line 24. Any new property assignment belongs
+			// This restores the JS output paused at the start. Any new property assignment belongs
 			// above this line so it stays inside the paused span.
 			if ( ( StringUtil.Len( sPrefix) == 0 ) && this.context.isSpaRequest( ) )
 			{
