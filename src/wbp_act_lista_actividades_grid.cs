@@ -263,9 +263,9 @@ namespace GeneXus.Programs
 			AssignAttri(sPrefix, false, "AV18TotalRegistros", StringUtil.LTrimStr( (decimal)(AV18TotalRegistros), 6, 0));
 			// The cast truncates the quotient and the next check rounds it up. For example, 25
 			// records gives 2, then 3 pages; 20 gives exactly 2.
-			AV17TotalPage = (int)((decimal)(AV18TotalRegistros)/ (decimal)(10));
+			AV17TotalPage = (int)((decimal)(AV18TotalRegistros)/ (decimal)(subGrid_Rows));
 			AssignAttri(sPrefix, false, "AV17TotalPage", StringUtil.LTrimStr( (decimal)(AV17TotalPage), 8, 0));
-			if ( ( AV18TotalRegistros % (10) ) > 0 )
+			if ( ( AV18TotalRegistros % subGrid_Rows ) > 0 )
 			{
 				AV17TotalPage = (int)(AV17TotalPage+1);
 				AssignAttri(sPrefix, false, "AV17TotalPage", StringUtil.LTrimStr( (decimal)(AV17TotalPage), 8, 0));
