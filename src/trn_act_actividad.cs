@@ -80,9 +80,9 @@ namespace GeneXus.Programs
 			}
 			edtTARE_ACT_Enabled = ((StringUtil.StrCmp(Gx_mode, "DSP")==0) ? 0 : 1);
 			GxWebStd.gx_hidden_field( context, sPrefix+"_CMPPGM", "trn_act_actividad");
-			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOA71TABL_ID", StringUtil.LTrimStr( (decimal)(A71TABL_ID), 10, 0));
-			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOA122TARE_ID", StringUtil.LTrimStr( (decimal)(A122TARE_ID), 10, 0));
-			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOA130TARE_ACT_ID", StringUtil.LTrimStr( (decimal)(A130TARE_ACT_ID), 10, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOA71TABL_ID", StringUtil.LTrimStr( A71TABL_ID, 10, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOA122TARE_ID", StringUtil.LTrimStr( A122TARE_ID, 10, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOA130TARE_ACT_ID", StringUtil.LTrimStr( A130TARE_ACT_ID, 10, 0));
 			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV7MyModal", AV7MyModal);
 			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOGx_mode", Gx_mode);
 			GxWebStd.gx_single_line_edit( context, sPrefix+"TARE_ACT_DESCRIPCION", A582TARE_ACT_DESCRIPCION, 1, edtTARE_ACT_Enabled);
@@ -120,7 +120,7 @@ namespace GeneXus.Programs
 			{
 				/* Using cursor T000K3 */
 				pr_default.execute(1, new Object[] {A71TABL_ID, A122TARE_ID});
-				A130TARE_ACT_ID = (long)(T000K3_A130TARE_ACT_ID[0]+1);
+				A130TARE_ACT_ID = T000K3_A130TARE_ACT_ID[0]+1;
 				pr_default.close(1);
 				A131TARE_ACT_USUARIO = AV8WEBSESSION.Get("SES_CODIGO_USUARIO");
 				/* Using cursor T000K4 */
@@ -139,7 +139,7 @@ namespace GeneXus.Programs
 		/// </summary>
 		protected void S112( )
 		{
-			lblTxt_script_Caption = (string)("<script>$('#"+AV7MyModal+"').modal('toggle')</script>");
+			lblTxt_script_Caption = "<script>$('#"+AV7MyModal+"').modal('toggle')</script>";
 		}
 
 		public override void initialize( )

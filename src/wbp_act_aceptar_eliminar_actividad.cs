@@ -66,9 +66,9 @@ namespace GeneXus.Programs
 			GxWebStd.gx_hidden_field( context, sPrefix+"_CMPPGM", "wbp_act_aceptar_eliminar_actividad");
 			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV5Titulo", AV5Titulo);
 			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV6Mensaje", AV6Mensaje);
-			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV7TABL_ID", StringUtil.LTrimStr( (decimal)(AV7TABL_ID), 10, 0));
-			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV8TARE_ID", StringUtil.LTrimStr( (decimal)(AV8TARE_ID), 10, 0));
-			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV9TARE_ACT_ID", StringUtil.LTrimStr( (decimal)(AV9TARE_ACT_ID), 10, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV7TABL_ID", StringUtil.LTrimStr( AV7TABL_ID, 10, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV8TARE_ID", StringUtil.LTrimStr( AV8TARE_ID, 10, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV9TARE_ACT_ID", StringUtil.LTrimStr( AV9TARE_ACT_ID, 10, 0));
 			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV10MyModal", AV10MyModal);
 			GxWebStd.gx_label_ctrl( context, lblTitulo_Internalname, AV5Titulo, "", "", "", "'"+sPrefix+"'"+",false,"+"''", "", "Title", 0, "", 1, 1, 0, "HLP_wbp_act_aceptar_eliminar_actividad.htm");
 			GxWebStd.gx_label_ctrl( context, lblMensaje_Internalname, AV6Mensaje, "", "", "", "'"+sPrefix+"'"+",false,"+"''", "", "TextBlock", 0, "", 1, 1, 1, "HLP_wbp_act_aceptar_eliminar_actividad.htm");
@@ -100,7 +100,7 @@ namespace GeneXus.Programs
 		/// </summary>
 		protected void S112( )
 		{
-			lblTxt_script_Caption = (string)("<script>$('#"+AV10MyModal+"').modal('toggle')</script>");
+			lblTxt_script_Caption = "<script>$('#"+AV10MyModal+"').modal('toggle')</script>";
 		}
 
 		public override void initialize( )

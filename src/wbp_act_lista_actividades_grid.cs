@@ -20,7 +20,7 @@ namespace GeneXus.Programs
 			createObjects();
 			initialize();
 			AV10TABL_ID = Convert.ToInt64(getParm(obj,0));
-			AssignAttri(sPrefix, false, "AV10TABL_ID", StringUtil.LTrimStr( (decimal)(AV10TABL_ID), 10, 0));
+			AssignAttri(sPrefix, false, "AV10TABL_ID", StringUtil.LTrimStr( AV10TABL_ID, 10, 0));
 			AV11TABL_NOMBRE = (string)getParm(obj,1);
 			AssignAttri(sPrefix, false, "AV11TABL_NOMBRE", AV11TABL_NOMBRE);
 			AV9TABL_DESCRIPCION = (string)getParm(obj,2);
@@ -48,8 +48,8 @@ namespace GeneXus.Programs
 			BackMsgLst = context.GX_msglist;
 			context.GX_msglist = LclMsgLst;
 			sDynURL = sGXDynURL;
-			nGotPars = (short)(1);
-			nGXWrapped = (short)(1);
+			nGotPars = 1;
+			nGXWrapped = 1;
 			context.SetWrapped(true);
 			PA1L2( ) ;
 			WS1L2( ) ;
@@ -122,7 +122,7 @@ namespace GeneXus.Programs
 			else
 			{
 				AV10TABL_ID = Convert.ToInt64(getParm(obj,2));
-				AssignAttri(sPrefix, false, "AV10TABL_ID", StringUtil.LTrimStr( (decimal)(AV10TABL_ID), 10, 0));
+				AssignAttri(sPrefix, false, "AV10TABL_ID", StringUtil.LTrimStr( AV10TABL_ID, 10, 0));
 				AV11TABL_NOMBRE = (string)getParm(obj,3);
 				AssignAttri(sPrefix, false, "AV11TABL_NOMBRE", AV11TABL_NOMBRE);
 				AV9TABL_DESCRIPCION = (string)getParm(obj,4);
@@ -189,8 +189,8 @@ namespace GeneXus.Programs
 				// Parameters after the two prefixes are the board, task and activity keys of the
 				// current row, the modal's internal name and the mode "DSP", so the activity opens
 				// for display only.
-				WebComp_Wc.componentprepare(new Object[] {(string)sPrefix+"W0076",(string)"",A71TABL_ID,A122TARE_ID,A130TARE_ACT_ID,(string)divMymodal_Internalname,(string)"DSP"});
-				WebComp_Wc.componentbind(new Object[] {(string)"",(string)"",(string)"",(string)"",(string)""});
+				WebComp_Wc.componentprepare(new Object[] {sPrefix+"W0076","",A71TABL_ID,A122TARE_ID,A130TARE_ACT_ID,divMymodal_Internalname,"DSP"});
+				WebComp_Wc.componentbind(new Object[] {"","","","",""});
 			}
 			// In a full Ajax request the child must be drawn into its wrapper here, or the modal
 			// opens with the previous content.
@@ -221,8 +221,8 @@ namespace GeneXus.Programs
 				WebComp_Wc.setjustcreated();
 				// The activity description goes into the confirmation text inside <B> tags, so the
 				// child receives HTML markup, not plain text.
-				WebComp_Wc.componentprepare(new Object[] {(string)sPrefix+"W0076",(string)"",(string)"Eliminación de Actividad",(string)("Se eliminará la actividad <B>"+A582TARE_ACT_DESCRIPCION+"</B>. ¿Está seguro de eliminar esta actividad?"),A71TABL_ID,A122TARE_ID,A130TARE_ACT_ID,(string)divMymodal_Internalname});
-				WebComp_Wc.componentbind(new Object[] {(string)"",(string)"",(string)"",(string)"",(string)"",(string)""});
+				WebComp_Wc.componentprepare(new Object[] {sPrefix+"W0076","","Eliminación de Actividad","Se eliminará la actividad <B>"+A582TARE_ACT_DESCRIPCION+"</B>. ¿Está seguro de eliminar esta actividad?",A71TABL_ID,A122TARE_ID,A130TARE_ACT_ID,divMymodal_Internalname});
+				WebComp_Wc.componentbind(new Object[] {"","","","","",""});
 			}
 			if ( isFullAjaxMode( ) )
 			{
@@ -249,10 +249,10 @@ namespace GeneXus.Programs
 			GXt_objcol_svchar2 = AV22Col_TARE_ACT_USUARIO;
 			// Loads the users allowed on this board into the collection used for the user filter.
 			new prc_act_lista_usuario_permitidos(context ).execute( AV10TABL_ID, out  GXt_objcol_svchar2) ;
-			AssignAttri(sPrefix, false, "AV10TABL_ID", StringUtil.LTrimStr( (decimal)(AV10TABL_ID), 10, 0));
+			AssignAttri(sPrefix, false, "AV10TABL_ID", StringUtil.LTrimStr( AV10TABL_ID, 10, 0));
 			AV22Col_TARE_ACT_USUARIO = GXt_objcol_svchar2;
 			cmbavTipo_rol.Visible = 0;
-			AssignProp(sPrefix, false, cmbavTipo_rol_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbavTipo_rol.Visible), 5, 0), true);
+			AssignProp(sPrefix, false, cmbavTipo_rol_Internalname, "Visible", StringUtil.LTrimStr( cmbavTipo_rol.Visible, 5, 0), true);
 			AV12TABL_USUARIO = AV19WEBSESSION.Get("SES_CODIGO_USUARIO");
 			AssignAttri(sPrefix, false, "AV12TABL_USUARIO", AV12TABL_USUARIO);
 			// The count and the grid take the users allowed on the board.
@@ -260,31 +260,31 @@ namespace GeneXus.Programs
 			// Records are counted before the pages, because every caption below depends on this
 			// total.
 			AV18TotalRegistros = subGrid_fnc_Recordcount();
-			AssignAttri(sPrefix, false, "AV18TotalRegistros", StringUtil.LTrimStr( (decimal)(AV18TotalRegistros), 6, 0));
-			// The cast truncates the quotient and the next check rounds it up. For example, 25
-			// records gives 2, then 3 pages; 20 gives exactly 2.
-			AV17TotalPage = (int)((decimal)(AV18TotalRegistros)/ (decimal)(subGrid_Rows));
-			AssignAttri(sPrefix, false, "AV17TotalPage", StringUtil.LTrimStr( (decimal)(AV17TotalPage), 8, 0));
+			AssignAttri(sPrefix, false, "AV18TotalRegistros", StringUtil.LTrimStr( AV18TotalRegistros, 6, 0));
+			// The integer division truncates the quotient and the next check rounds it up. For
+			// example, 25 records gives 2, then 3 pages; 20 gives exactly 2.
+			AV17TotalPage = AV18TotalRegistros/ subGrid_Rows;
+			AssignAttri(sPrefix, false, "AV17TotalPage", StringUtil.LTrimStr( AV17TotalPage, 8, 0));
 			if ( ( AV18TotalRegistros % subGrid_Rows ) > 0 )
 			{
-				AV17TotalPage = (int)(AV17TotalPage+1);
-				AssignAttri(sPrefix, false, "AV17TotalPage", StringUtil.LTrimStr( (decimal)(AV17TotalPage), 8, 0));
+				AV17TotalPage = AV17TotalPage+1;
+				AssignAttri(sPrefix, false, "AV17TotalPage", StringUtil.LTrimStr( AV17TotalPage, 8, 0));
 			}
 			// With no records the page count is 0, so the current page is also 0 and the label
 			// reads "Página 0 de 0".
 			if ( AV17TotalPage > 0 )
 			{
 				AV6PageActual = 1;
-				AssignAttri(sPrefix, false, "AV6PageActual", StringUtil.LTrimStr( (decimal)(AV6PageActual), 8, 0));
+				AssignAttri(sPrefix, false, "AV6PageActual", StringUtil.LTrimStr( AV6PageActual, 8, 0));
 			}
 			else
 			{
 				AV6PageActual = 0;
-				AssignAttri(sPrefix, false, "AV6PageActual", StringUtil.LTrimStr( (decimal)(AV6PageActual), 8, 0));
+				AssignAttri(sPrefix, false, "AV6PageActual", StringUtil.LTrimStr( AV6PageActual, 8, 0));
 			}
-			lblTextpaginado_Caption = "Página "+StringUtil.Trim( StringUtil.Str( (decimal)(AV6PageActual), 8, 0))+" de "+StringUtil.Trim( StringUtil.Str( (decimal)(AV17TotalPage), 8, 0));
+			lblTextpaginado_Caption = "Página "+StringUtil.Trim( StringUtil.Str( AV6PageActual, 8, 0))+" de "+StringUtil.Trim( StringUtil.Str( AV17TotalPage, 8, 0));
 			AssignProp(sPrefix, false, lblTextpaginado_Internalname, "Caption", lblTextpaginado_Caption, true);
-			lblTextblockpaginado_Caption = "Página "+StringUtil.Trim( StringUtil.Str( (decimal)(AV6PageActual), 8, 0))+" de "+StringUtil.Trim( StringUtil.Str( (decimal)(AV17TotalPage), 8, 0))+" | Total de registros "+StringUtil.Trim( StringUtil.Str( (decimal)(AV18TotalRegistros), 6, 0));
+			lblTextblockpaginado_Caption = "Página "+StringUtil.Trim( StringUtil.Str( AV6PageActual, 8, 0))+" de "+StringUtil.Trim( StringUtil.Str( AV17TotalPage, 8, 0))+" | Total de registros "+StringUtil.Trim( StringUtil.Str( AV18TotalRegistros, 6, 0));
 			AssignProp(sPrefix, false, lblTextblockpaginado_Internalname, "Caption", lblTextblockpaginado_Caption, true);
 			// The edit, view and delete captions are cleared on every refresh.
 			lblTextbtneditar_Caption = "";
@@ -303,7 +303,7 @@ namespace GeneXus.Programs
 		{
 			/* 'Page Primera' Routine */
 			AV7PageNro = 1;
-			AssignAttri(sPrefix, false, "AV7PageNro", StringUtil.LTrimStr( (decimal)(AV7PageNro), 8, 0));
+			AssignAttri(sPrefix, false, "AV7PageNro", StringUtil.LTrimStr( AV7PageNro, 8, 0));
 			S122 ();
 			if (returnInSub) return;
 		}
@@ -311,13 +311,13 @@ namespace GeneXus.Programs
 		protected void E161L2( )
 		{
 			/* 'Page Anterior' Routine */
-			AV7PageNro = (int)(AV6PageActual-1);
-			AssignAttri(sPrefix, false, "AV7PageNro", StringUtil.LTrimStr( (decimal)(AV7PageNro), 8, 0));
+			AV7PageNro = AV6PageActual-1;
+			AssignAttri(sPrefix, false, "AV7PageNro", StringUtil.LTrimStr( AV7PageNro, 8, 0));
 			// Stops at page 1 when already on the first page.
 			if ( AV7PageNro < 1 )
 			{
 				AV7PageNro = 1;
-				AssignAttri(sPrefix, false, "AV7PageNro", StringUtil.LTrimStr( (decimal)(AV7PageNro), 8, 0));
+				AssignAttri(sPrefix, false, "AV7PageNro", StringUtil.LTrimStr( AV7PageNro, 8, 0));
 			}
 			S122 ();
 			if (returnInSub) return;
@@ -326,13 +326,13 @@ namespace GeneXus.Programs
 		protected void E171L2( )
 		{
 			/* 'Page Siguiente' Routine */
-			AV7PageNro = (int)(AV6PageActual+1);
-			AssignAttri(sPrefix, false, "AV7PageNro", StringUtil.LTrimStr( (decimal)(AV7PageNro), 8, 0));
+			AV7PageNro = AV6PageActual+1;
+			AssignAttri(sPrefix, false, "AV7PageNro", StringUtil.LTrimStr( AV7PageNro, 8, 0));
 			// Stops at the last page. With zero pages the target becomes 0.
 			if ( AV7PageNro > AV17TotalPage )
 			{
 				AV7PageNro = AV17TotalPage;
-				AssignAttri(sPrefix, false, "AV7PageNro", StringUtil.LTrimStr( (decimal)(AV7PageNro), 8, 0));
+				AssignAttri(sPrefix, false, "AV7PageNro", StringUtil.LTrimStr( AV7PageNro, 8, 0));
 			}
 			S122 ();
 			if (returnInSub) return;
@@ -342,7 +342,7 @@ namespace GeneXus.Programs
 		{
 			/* 'Page Ultima' Routine */
 			AV7PageNro = AV17TotalPage;
-			AssignAttri(sPrefix, false, "AV7PageNro", StringUtil.LTrimStr( (decimal)(AV7PageNro), 8, 0));
+			AssignAttri(sPrefix, false, "AV7PageNro", StringUtil.LTrimStr( AV7PageNro, 8, 0));
 			S122 ();
 			if (returnInSub) return;
 		}
@@ -355,10 +355,10 @@ namespace GeneXus.Programs
 		{
 			subgrid_gotopage( AV7PageNro) ;
 			AV6PageActual = AV7PageNro;
-			AssignAttri(sPrefix, false, "AV6PageActual", StringUtil.LTrimStr( (decimal)(AV6PageActual), 8, 0));
-			lblTextpaginado_Caption = "Página "+StringUtil.Trim( StringUtil.Str( (decimal)(AV6PageActual), 8, 0))+" de "+StringUtil.Trim( StringUtil.Str( (decimal)(AV17TotalPage), 8, 0));
+			AssignAttri(sPrefix, false, "AV6PageActual", StringUtil.LTrimStr( AV6PageActual, 8, 0));
+			lblTextpaginado_Caption = "Página "+StringUtil.Trim( StringUtil.Str( AV6PageActual, 8, 0))+" de "+StringUtil.Trim( StringUtil.Str( AV17TotalPage, 8, 0));
 			AssignProp(sPrefix, false, lblTextpaginado_Internalname, "Caption", lblTextpaginado_Caption, true);
-			lblTextblockpaginado_Caption = "Página "+StringUtil.Trim( StringUtil.Str( (decimal)(AV6PageActual), 8, 0))+" de "+StringUtil.Trim( StringUtil.Str( (decimal)(AV17TotalPage), 8, 0))+" | Total de registros "+StringUtil.Trim( StringUtil.Str( (decimal)(AV18TotalRegistros), 6, 0));
+			lblTextblockpaginado_Caption = "Página "+StringUtil.Trim( StringUtil.Str( AV6PageActual, 8, 0))+" de "+StringUtil.Trim( StringUtil.Str( AV17TotalPage, 8, 0))+" | Total de registros "+StringUtil.Trim( StringUtil.Str( AV18TotalRegistros, 6, 0));
 			AssignProp(sPrefix, false, lblTextblockpaginado_Internalname, "Caption", lblTextblockpaginado_Caption, true);
 		}
 
@@ -366,7 +366,7 @@ namespace GeneXus.Programs
 		{
 			// The modal is toggled, not shown. Each call flips its state, so one call from the
 			// open handler opens it.
-			lblTxt_script_Caption = (string)("<script>$('#"+divMymodal_Internalname+"').modal('toggle')</script>");
+			lblTxt_script_Caption = "<script>$('#"+divMymodal_Internalname+"').modal('toggle')</script>";
 			AssignProp(sPrefix, false, lblTxt_script_Internalname, "Caption", lblTxt_script_Caption, true);
 		}
 
@@ -377,7 +377,7 @@ namespace GeneXus.Programs
 		private void E221L2( )
 		{
 			sendrow_332( ) ;
-			GRID_nCurrentRecord = (long)(GRID_nCurrentRecord+1);
+			GRID_nCurrentRecord = GRID_nCurrentRecord+1;
 			if ( isFullAjaxMode( ) && ! bGXsfl_33_Refreshing )
 			{
 				DoAjaxLoad(33, GridRow);
@@ -398,13 +398,13 @@ namespace GeneXus.Programs
 				StyleString = "";
 				// Each paging button raises its named event through grid 33, so the handler runs
 				// against that grid's state.
-				GxWebStd.gx_button_ctrl( context, bttPageprimera_Internalname, "gx.evt.setGridEvt("+StringUtil.Str( (decimal)(33), 2, 0)+",null);", "<<", bttPageprimera_Jsonclick, 5, "<<", "", StyleString, ClassString, 1, 1, "standard", "'"+sPrefix+"'"+",false,"+"'"+sPrefix+"E"+"\\'PAGE PRIMERA\\'."+"'", TempTags, "", context.GetButtonType( ), "HLP_wbp_act_lista_actividades_grid.htm");
+				GxWebStd.gx_button_ctrl( context, bttPageprimera_Internalname, "gx.evt.setGridEvt("+StringUtil.Str( 33, 2, 0)+",null);", "<<", bttPageprimera_Jsonclick, 5, "<<", "", StyleString, ClassString, 1, 1, "standard", "'"+sPrefix+"'"+",false,"+"'"+sPrefix+"E"+"\\'PAGE PRIMERA\\'."+"'", TempTags, "", context.GetButtonType( ), "HLP_wbp_act_lista_actividades_grid.htm");
 				context.WriteHtmlText( "</td>") ;
 				context.WriteHtmlText( "<td>") ;
 				TempTags = "  onfocus=\"gx.evt.onfocus(this, 65,'"+sPrefix+"',false,'',0)\"";
 				ClassString = "Botton_Paginado";
 				StyleString = "";
-				GxWebStd.gx_button_ctrl( context, bttPageanterior_Internalname, "gx.evt.setGridEvt("+StringUtil.Str( (decimal)(33), 2, 0)+",null);", "<", bttPageanterior_Jsonclick, 5, "<", "", StyleString, ClassString, 1, 1, "standard", "'"+sPrefix+"'"+",false,"+"'"+sPrefix+"E"+"\\'PAGE ANTERIOR\\'."+"'", TempTags, "", context.GetButtonType( ), "HLP_wbp_act_lista_actividades_grid.htm");
+				GxWebStd.gx_button_ctrl( context, bttPageanterior_Internalname, "gx.evt.setGridEvt("+StringUtil.Str( 33, 2, 0)+",null);", "<", bttPageanterior_Jsonclick, 5, "<", "", StyleString, ClassString, 1, 1, "standard", "'"+sPrefix+"'"+",false,"+"'"+sPrefix+"E"+"\\'PAGE ANTERIOR\\'."+"'", TempTags, "", context.GetButtonType( ), "HLP_wbp_act_lista_actividades_grid.htm");
 				context.WriteHtmlText( "</td>") ;
 				context.WriteHtmlText( "<td>") ;
 				/* Text block */
@@ -414,13 +414,13 @@ namespace GeneXus.Programs
 				TempTags = "  onfocus=\"gx.evt.onfocus(this, 69,'"+sPrefix+"',false,'',0)\"";
 				ClassString = "Botton_Paginado";
 				StyleString = "";
-				GxWebStd.gx_button_ctrl( context, bttPagesiguiente_Internalname, "gx.evt.setGridEvt("+StringUtil.Str( (decimal)(33), 2, 0)+",null);", ">", bttPagesiguiente_Jsonclick, 5, "Siguiente página", "", StyleString, ClassString, 1, 1, "standard", "'"+sPrefix+"'"+",false,"+"'"+sPrefix+"E"+"\\'PAGE SIGUIENTE\\'."+"'", TempTags, "", context.GetButtonType( ), "HLP_wbp_act_lista_actividades_grid.htm");
+				GxWebStd.gx_button_ctrl( context, bttPagesiguiente_Internalname, "gx.evt.setGridEvt("+StringUtil.Str( 33, 2, 0)+",null);", ">", bttPagesiguiente_Jsonclick, 5, "Siguiente página", "", StyleString, ClassString, 1, 1, "standard", "'"+sPrefix+"'"+",false,"+"'"+sPrefix+"E"+"\\'PAGE SIGUIENTE\\'."+"'", TempTags, "", context.GetButtonType( ), "HLP_wbp_act_lista_actividades_grid.htm");
 				context.WriteHtmlText( "</td>") ;
 				context.WriteHtmlText( "<td>") ;
 				TempTags = "  onfocus=\"gx.evt.onfocus(this, 71,'"+sPrefix+"',false,'',0)\"";
 				ClassString = "Botton_Paginado";
 				StyleString = "";
-				GxWebStd.gx_button_ctrl( context, bttPageultima_Internalname, "gx.evt.setGridEvt("+StringUtil.Str( (decimal)(33), 2, 0)+",null);", ">>", bttPageultima_Jsonclick, 5, "Ir a la ultima pagina", "", StyleString, ClassString, 1, 1, "standard", "'"+sPrefix+"'"+",false,"+"'"+sPrefix+"E"+"\\'PAGE ULTIMA\\'."+"'", TempTags, "", context.GetButtonType( ), "HLP_wbp_act_lista_actividades_grid.htm");
+				GxWebStd.gx_button_ctrl( context, bttPageultima_Internalname, "gx.evt.setGridEvt("+StringUtil.Str( 33, 2, 0)+",null);", ">>", bttPageultima_Jsonclick, 5, "Ir a la ultima pagina", "", StyleString, ClassString, 1, 1, "standard", "'"+sPrefix+"'"+",false,"+"'"+sPrefix+"E"+"\\'PAGE ULTIMA\\'."+"'", TempTags, "", context.GetButtonType( ), "HLP_wbp_act_lista_actividades_grid.htm");
 				context.WriteHtmlText( "</td>") ;
 				context.WriteHtmlText( "</tr>") ;
 				context.WriteHtmlText( "</table>") ;
@@ -513,10 +513,10 @@ namespace GeneXus.Programs
 		protected void WE1L2( )
 		{
 			WB1L0( ) ;
-			GxWebStd.gx_hidden_field( context, sPrefix+"vTABL_ID", StringUtil.LTrimStr( (decimal)(AV10TABL_ID), 10, 0));
-			GxWebStd.gx_hidden_field( context, sPrefix+"vPAGENRO", StringUtil.LTrimStr( (decimal)(AV7PageNro), 8, 0));
-			GxWebStd.gx_hidden_field( context, sPrefix+"GRID_nFirstRecordOnPage", StringUtil.LTrimStr( (decimal)(GRID_nFirstRecordOnPage), 15, 0));
-			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV10TABL_ID", StringUtil.LTrimStr( (decimal)(AV10TABL_ID), 10, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"vTABL_ID", StringUtil.LTrimStr( AV10TABL_ID, 10, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"vPAGENRO", StringUtil.LTrimStr( AV7PageNro, 8, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"GRID_nFirstRecordOnPage", StringUtil.LTrimStr( GRID_nFirstRecordOnPage, 15, 0));
+			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV10TABL_ID", StringUtil.LTrimStr( AV10TABL_ID, 10, 0));
 			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV11TABL_NOMBRE", AV11TABL_NOMBRE);
 			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV9TABL_DESCRIPCION", AV9TABL_DESCRIPCION);
 			GxWebStd.gx_hidden_field( context, sPrefix+"wcpOAV8TABL_COLOR", AV8TABL_COLOR);
@@ -549,9 +549,9 @@ namespace GeneXus.Programs
 				GxWebStd.gx_single_line_edit( context, sPrefix+"vTARE_ACT_USUARIO", AV21TARE_ACT_USUARIO, 1, 1);
 				GxWebStd.gx_combobox_ctrl1( context, cmbavTipo_rol, cmbavTipo_rol_Internalname, AV16Tipo_Rol);
 				context.WriteHtmlText( GridContainer.ToString()) ;
-				GxWebStd.gx_single_line_edit( context, sPrefix+"vTOTALREGISTROS", StringUtil.LTrimStr( (decimal)(AV18TotalRegistros), 6, 0), edtavTotalregistros_Visible, edtavTotalregistros_Enabled);
-				GxWebStd.gx_single_line_edit( context, sPrefix+"vPAGEACTUAL", StringUtil.LTrimStr( (decimal)(AV6PageActual), 8, 0), edtavPageactual_Visible, edtavPageactual_Enabled);
-				GxWebStd.gx_single_line_edit( context, sPrefix+"vTOTALPAGE", StringUtil.LTrimStr( (decimal)(AV17TotalPage), 8, 0), edtavTotalpage_Visible, edtavTotalpage_Enabled);
+				GxWebStd.gx_single_line_edit( context, sPrefix+"vTOTALREGISTROS", StringUtil.LTrimStr( AV18TotalRegistros, 6, 0), edtavTotalregistros_Visible, edtavTotalregistros_Enabled);
+				GxWebStd.gx_single_line_edit( context, sPrefix+"vPAGEACTUAL", StringUtil.LTrimStr( AV6PageActual, 8, 0), edtavPageactual_Visible, edtavPageactual_Enabled);
+				GxWebStd.gx_single_line_edit( context, sPrefix+"vTOTALPAGE", StringUtil.LTrimStr( AV17TotalPage, 8, 0), edtavTotalpage_Visible, edtavTotalpage_Enabled);
 				GxWebStd.gx_label_ctrl( context, lblTextblockpaginado_Internalname, lblTextblockpaginado_Caption, "", "", lblTextblockpaginado_Jsonclick, "'"+sPrefix+"'"+",false,"+"''", "", "TextBlock", 0, "", 1, 1, 0, "HLP_wbp_act_lista_actividades_grid.htm");
 				wb_table2_60_1L2( true) ;
 			}
@@ -658,23 +658,23 @@ namespace GeneXus.Programs
 
 		protected int subgrid_gotopage( int nPageNo )
 		{
-			GRID_nFirstRecordOnPage = (nPageNo > 0) ? (long)(subGrid_Rows*(nPageNo-1)) : 0;
+			GRID_nFirstRecordOnPage = (nPageNo > 0) ? subGrid_Rows*(nPageNo-1) : 0;
 			if ( isFullAjaxMode( ) )
 			{
 				Refresh( ) ;
 			}
-			return (int)(0) ;
+			return 0 ;
 		}
 
 		protected void sendrow_332( )
 		{
-			nGXsfl_33_idx = (int)(nGXsfl_33_idx+1);
-			sGXsfl_33_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_33_idx), 4, 0), 4, "0");
+			nGXsfl_33_idx = nGXsfl_33_idx+1;
+			sGXsfl_33_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_33_idx, 4, 0), 4, "0");
 			GridRow = new GXWebRow();
-			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TABL_ID_"+sGXsfl_33_idx, StringUtil.LTrimStr( (decimal)(A71TABL_ID), 10, 0)});
-			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ID_"+sGXsfl_33_idx, StringUtil.LTrimStr( (decimal)(A122TARE_ID), 10, 0)});
+			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TABL_ID_"+sGXsfl_33_idx, StringUtil.LTrimStr( A71TABL_ID, 10, 0)});
+			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ID_"+sGXsfl_33_idx, StringUtil.LTrimStr( A122TARE_ID, 10, 0)});
 			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_DESCRIPCION_"+sGXsfl_33_idx, A598TARE_DESCRIPCION});
-			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ACT_ID_"+sGXsfl_33_idx, StringUtil.LTrimStr( (decimal)(A130TARE_ACT_ID), 10, 0)});
+			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ACT_ID_"+sGXsfl_33_idx, StringUtil.LTrimStr( A130TARE_ACT_ID, 10, 0)});
 			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ACT_DESCRIPCION_"+sGXsfl_33_idx, A582TARE_ACT_DESCRIPCION});
 			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ACT_USUARIO_"+sGXsfl_33_idx, A131TARE_ACT_USUARIO});
 			GridRow.AddColumnProperties("edit", new Object[] {sPrefix+"TARE_ACT_HRA_INI_"+sGXsfl_33_idx, context.localUtil.Format( A132TARE_ACT_HRA_INI, "99/99/9999 99:99")});
@@ -709,8 +709,8 @@ namespace GeneXus.Programs
 				WebComp_Wc_Component = "trn_act_actividad";
 			}
 			WebComp_Wc.setjustcreated();
-			WebComp_Wc.componentprepare(new Object[] {(string)sPrefix+"W0076",(string)"",A71TABL_ID,A122TARE_ID,A130TARE_ACT_ID,(string)divMymodal_Internalname,sMode});
-			WebComp_Wc.componentbind(new Object[] {(string)"",(string)"",(string)"",(string)"",(string)""});
+			WebComp_Wc.componentprepare(new Object[] {sPrefix+"W0076","",A71TABL_ID,A122TARE_ID,A130TARE_ACT_ID,divMymodal_Internalname,sMode});
+			WebComp_Wc.componentbind(new Object[] {"","","","",""});
 			if ( isFullAjaxMode( ) )
 			{
 				context.httpAjaxContext.ajax_rspStartCmp(sPrefix+"gxHTMLWrpW0076");

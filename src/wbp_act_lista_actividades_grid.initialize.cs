@@ -189,8 +189,8 @@ namespace GeneXus.Programs {
 			A598TARE_DESCRIPCION = "";
 			A582TARE_ACT_DESCRIPCION = "";
 			A131TARE_ACT_USUARIO = "";
-			A132TARE_ACT_HRA_INI = (DateTime)(DateTime.MinValue);
-			A134TARE_ACT_HRA_FIN = (DateTime)(DateTime.MinValue);
+			A132TARE_ACT_HRA_INI = DateTime.MinValue;
+			A134TARE_ACT_HRA_FIN = DateTime.MinValue;
 			lblTexthtml_Jsonclick = "";
 			WebComp_Wc_Component = "";
 			OldWc = "";
