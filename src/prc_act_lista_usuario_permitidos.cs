@@ -28,7 +28,7 @@ namespace GeneXus.Programs
 
 		public GxSimpleCollection<string> executeUdp( long aP0_TABL_ID )
 		{
-			execute(aP0_TABL_ID, out aP1_Col_USUA_CODIGO);
+			execute(aP0_TABL_ID, out GxSimpleCollection<string> aP1_Col_USUA_CODIGO);
 			return aP1_Col_USUA_CODIGO ;
 		}
 
@@ -54,7 +54,7 @@ namespace GeneXus.Programs
 		private long AV8TABL_ID ;
 		private string A1USUA_CODIGO ;
 		private string[] P001M2_A1USUA_CODIGO ;
-		private GxSimpleCollection<string> AV9Col_USUA_CODIGO, aP1_Col_USUA_CODIGO ;
+		private GxSimpleCollection<string> AV9Col_USUA_CODIGO ;
 		private DataStoreProvider pr_default ;
 	}
 

@@ -246,11 +246,9 @@ namespace GeneXus.Programs
 				return  ;
 			}
 			gx_refresh_fired = true;
-			GXt_objcol_svchar2 = AV22Col_TARE_ACT_USUARIO;
 			// Loads the users allowed on this board into the collection used for the user filter.
-			new prc_act_lista_usuario_permitidos(context ).execute( AV10TABL_ID, out  GXt_objcol_svchar2) ;
+			new prc_act_lista_usuario_permitidos(context ).execute( AV10TABL_ID, out  AV22Col_TARE_ACT_USUARIO) ;
 			AssignAttri(sPrefix, false, "AV10TABL_ID", StringUtil.LTrimStr( AV10TABL_ID, 10, 0));
-			AV22Col_TARE_ACT_USUARIO = GXt_objcol_svchar2;
 			cmbavTipo_rol.Visible = 0;
 			AssignProp(sPrefix, false, cmbavTipo_rol_Internalname, "Visible", StringUtil.LTrimStr( cmbavTipo_rol.Visible, 5, 0), true);
 			AV12TABL_USUARIO = AV19WEBSESSION.Get("SES_CODIGO_USUARIO");
@@ -720,7 +718,7 @@ namespace GeneXus.Programs
 			S112 ();
 		}
 
-		private string AV11TABL_NOMBRE, AV9TABL_DESCRIPCION, AV8TABL_COLOR, AV13TARE_ACT_DESCRIPCION, AV21TARE_ACT_USUARIO, Gx_mode, sDynURL, sCompPrefix, sSFPrefix, AV12TABL_USUARIO, AV16Tipo_Rol, lV13TARE_ACT_DESCRIPCION, GXt_char1, sGXsfl_33_idx;
+		private string AV11TABL_NOMBRE, AV9TABL_DESCRIPCION, AV8TABL_COLOR, AV13TARE_ACT_DESCRIPCION, AV21TARE_ACT_USUARIO, Gx_mode, sDynURL, sCompPrefix, sSFPrefix, AV12TABL_USUARIO, AV16Tipo_Rol, lV13TARE_ACT_DESCRIPCION, sGXsfl_33_idx;
 		private string sCtrlAV10TABL_ID, sCtrlAV11TABL_NOMBRE, sCtrlAV9TABL_DESCRIPCION, sCtrlAV8TABL_COLOR, sCtrlAV13TARE_ACT_DESCRIPCION, sCtrlAV14TARE_ACT_FECHA, sCtrlAV20TARE_ACT_FECHA_HASTA, sCtrlAV21TARE_ACT_USUARIO, sCtrlGx_mode;
 		private string wcpOAV11TABL_NOMBRE, wcpOAV9TABL_DESCRIPCION, wcpOAV8TABL_COLOR, wcpOAV13TARE_ACT_DESCRIPCION, wcpOAV21TARE_ACT_USUARIO, wcpOGx_mode;
 		private string A582TARE_ACT_DESCRIPCION, A598TARE_DESCRIPCION, A131TARE_ACT_USUARIO, A72TABL_USUARIO, A133TARE_ACT_EST_REG, A127TARE_EST_REG, WebComp_Wc_Component, OldWc;
@@ -745,7 +743,7 @@ namespace GeneXus.Programs
 		private long[] H001L2_A130TARE_ACT_ID, H001L2_A122TARE_ID, H001L2_A71TABL_ID, H001L3_AGRID_nRecordCount;
 		private msglist BackMsgLst, LclMsgLst;
 		private GXWebComponent WebComp_Wc;
-		private GxSimpleCollection<string> GXt_objcol_svchar2, AV22Col_TARE_ACT_USUARIO, AV26Udparg1;
+		private GxSimpleCollection<string> AV22Col_TARE_ACT_USUARIO, AV26Udparg1;
 		private GXCombobox cmbavTipo_rol;
 		private IGxSession AV19WEBSESSION;
 		private GXWebGrid GridContainer;

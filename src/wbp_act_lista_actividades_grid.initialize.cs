@@ -231,10 +231,8 @@ namespace GeneXus.Programs {
 			H001L2_A122TARE_ID = new long[1] ;
 			H001L2_A71TABL_ID = new long[1] ;
 			H001L3_AGRID_nRecordCount = new long[1] ;
-			GXt_char1 = "";
 			AV5HttpRequest = new GxHttpRequest( context);
 			AV22Col_TARE_ACT_USUARIO = new GxSimpleCollection<string>();
-			GXt_objcol_svchar2 = new GxSimpleCollection<string>();
 			AV19WEBSESSION = context.GetSession();
 			GridRow = new GXWebRow();
 			ClassString = "";
